@@ -393,7 +393,7 @@ namespace IxvoRio.SipuraDialPlanManager
             // textBoxDialPlan
             // 
             resources.ApplyResources(this.textBoxDialPlan, "textBoxDialPlan");
-            this.textBoxDialPlan.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.managerDataSet, "DialPlans.Plan", true));
+            this.textBoxDialPlan.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.managerDataSet, "DialPlans.Plan", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.textBoxDialPlan.Name = "textBoxDialPlan";
             this.toolTip.SetToolTip(this.textBoxDialPlan, resources.GetString("textBoxDialPlan.ToolTip"));
             this.textBoxDialPlan.TextChanged += new System.EventHandler(this.textBoxDialPlan_TextChanged);
@@ -408,7 +408,6 @@ namespace IxvoRio.SipuraDialPlanManager
             alternatingCellStyle.BackColor = System.Drawing.SystemColors.Control;
             this.addressBookDataGridView.AlternatingRowsDefaultCellStyle = alternatingCellStyle;
             this.addressBookDataGridView.AutoGenerateColumns = false;
-            this.addressBookDataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.addressBookDataGridView.BackgroundColor = System.Drawing.SystemColors.Control;
             this.addressBookDataGridView.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.addressBookDataGridView.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
@@ -420,6 +419,7 @@ namespace IxvoRio.SipuraDialPlanManager
             this.numberDataGridViewTextBoxColumn,
             this.lineDataGridViewTextBoxColumn1,
             this.resultIDDataGridViewTextBoxColumn1});
+            this.addressBookDataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.addressBookDataGridView.ContextMenuStrip = this.contextMenuStripTestNumbers;
             this.addressBookDataGridView.DataMember = "PhoneBook";
             this.addressBookDataGridView.DataSource = this.managerDataSet;
@@ -466,13 +466,14 @@ namespace IxvoRio.SipuraDialPlanManager
             // resultIDDataGridViewTextBoxColumn1
             // 
             this.resultIDDataGridViewTextBoxColumn1.DataPropertyName = "ResultID";
-            this.resultIDDataGridViewTextBoxColumn1.DataSource = this.managerDataSet;
-            this.resultIDDataGridViewTextBoxColumn1.DisplayMember = "ExpectedResults.Result";
+            this.resultIDDataGridViewTextBoxColumn1.CellTemplate = new ExpectedResultCell();
+            this.resultIDDataGridViewTextBoxColumn1.DataSource = this.managerDataSet.ExpectedResults;
+            this.resultIDDataGridViewTextBoxColumn1.DisplayMember = "Result";
             resources.ApplyResources(this.resultIDDataGridViewTextBoxColumn1, "resultIDDataGridViewTextBoxColumn1");
             this.resultIDDataGridViewTextBoxColumn1.Name = "resultIDDataGridViewTextBoxColumn1";
             this.resultIDDataGridViewTextBoxColumn1.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.resultIDDataGridViewTextBoxColumn1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.resultIDDataGridViewTextBoxColumn1.ValueMember = "ExpectedResults.ID";
+            this.resultIDDataGridViewTextBoxColumn1.ValueMember = "ID";
             // 
             // contextMenuStripTestNumbers
             // 

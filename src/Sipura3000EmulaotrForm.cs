@@ -595,7 +595,9 @@ namespace IxvoRio.SipuraDialPlanManager
                 object source = addressBookDataGridView.DataSource;
                 string member = addressBookDataGridView.DataMember;
                 // The grid is detached during Clear and ReadXml, then rebound to the same source
-                // and member afterwards.
+                // and member afterwards. Adding rows stays off until then, or Mono's grid takes the
+                // last row it binds for its new row and adds a blank one.
+                addressBookDataGridView.AllowUserToAddRows = false;
                 addressBookDataGridView.DataSource = null;
                 addressBookDataGridView.DataMember = null;
                 managerDataSet.Clear();
@@ -603,6 +605,8 @@ namespace IxvoRio.SipuraDialPlanManager
                 managerDataSet.ExpectedResults.Initialise();
                 addressBookDataGridView.DataSource = source;
                 addressBookDataGridView.DataMember = member;
+                addressBookDataGridView.AllowUserToAddRows = true;
+                updateDialPlanCandidates();
                 ResumeLayout();
             }
         }
