@@ -22,6 +22,11 @@ namespace IxvoRio.SipuraDialPlanManager
         /// </summary>
         private Font fontBoldDialPlanCandidate;
 
+        /// <summary>
+        ///   Font last given to the plan status label, released when it is replaced.
+        /// </summary>
+        private Font fontPlanStatus;
+
 
         public Sipura3000EmulaotrForm()
         {
@@ -310,9 +315,17 @@ namespace IxvoRio.SipuraDialPlanManager
             Font newFont = new Font(normalfont, style);
             if (isFinalNotice)
             {
+                Font regularFont = newFont;
                 newFont = new Font(newFont, newFont.Style | FontStyle.Bold);
+                regularFont.Dispose();
             }
             handsetPlanStatusLabel.Font = newFont;
+            // Until it is first set, the label shows its parent's font, which is not ours to release.
+            if (fontPlanStatus != null)
+            {
+                fontPlanStatus.Dispose();
+            }
+            fontPlanStatus = newFont;
 
             handsetLineStatusLabel.Text = string.Format("Line: {0}", statusText);
             handsetPlanStatusLabel.Text = string.Format("{0}", planStatus);

@@ -140,8 +140,11 @@ namespace IxvoRio.SipuraDialPlanManager.Tests
 
             press("9");
             Assert.Equal("Partial match", planStatus);
+            Font partialMatchFont = control<Label>("handsetPlanStatusLabel").Font;
             press("12");
             Assert.Equal("Plan matched", planStatus);
+            // The font the label no longer uses is released, so its handle is gone.
+            Assert.Throws<ArgumentException>(() => partialMatchFont.GetHeight());
             Assert.Equal("Line: Off hook: gw0", control<Label>("handsetLineStatusLabel").Text);
             RichTextBox rulesBox = control<RichTextBox>("richTextBoxPlanCandidates");
             rulesBox.Select(rulesBox.GetFirstCharIndexFromLine(8), 1);
