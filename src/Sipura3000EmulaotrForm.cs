@@ -47,9 +47,7 @@ namespace IxvoRio.SipuraDialPlanManager
             // Once the plan has accepted a call, further keypad presses are ignored.
             if (!dialPlan.Accepted)
             {
-                Object tag = ((Button) sender).Tag;
-                string s = Convert.ToString(tag);
-                handsetScreen.Text += s;
+                handsetScreen.Text += Convert.ToString(((Button) sender).Tag);
             }
         }
 
